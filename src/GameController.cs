@@ -1,0 +1,7 @@
+using UnityEngine;
+
+public class GameController : MonoBehaviour {
+
+	// Set by the scene when the game ends.
+	public bool gameOver;
+}
